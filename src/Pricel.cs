@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class Pricel : MonoBehaviour {
+
+	public Texture2D crosshairTexture;
+	private Rect r;
+	public new void Update () {
+
+		// The crosshair sits a little right of and below the centre. On a 1920-wide screen,
+		// 1920/1.92 gives x = 1000.
+		r = new Rect((Screen.width / (float)1.92) - (crosshairTexture.width / (float)1.8),
+		  (Screen.height / (float)1.9) - (crosshairTexture.height / 2),
+		  crosshairTexture.width,
+		  crosshairTexture.height);
+	}
+
+	public new void OnGUI()
+	{
+		GUI.Label (r, crosshairTexture);
+	}
+}
