@@ -1,4 +1,4 @@
-// Plays the engine's part: builds the scene, feeds input and steps frames of 0.1 s.
+// Plays the engine's part: builds the scene, feeds input and steps frames of 0.1 s (or args[1]).
 using System;
 using UnityEngine;
 
@@ -6,7 +6,7 @@ public static class Player
 {
 	public static void Main(string[] args)
 	{
-		Time.deltaTime = 0.1f;
+		Time.deltaTime = args.Length > 1 ? float.Parse(args[1]) : 0.1f;
 		Screen.width = 1920;
 		Screen.height = 1080;
 		if (args.Length > 0)

@@ -20,7 +20,7 @@ public class loading_level : MonoBehaviour
 		{
 			// The counter climbs about 6 per second, so it reaches 100 after roughly 17 seconds.
 			loading_progress += Time.deltaTime * 6;
-			Round_load = Mathf.RoundToInt(loading_progress);
+			Round_load = Mathf.RoundToInt(Mathf.Clamp(loading_progress, 0, 100));
 		} 
 		if (AsOp.progress == (float)0.9 && object.Equals(Round_load, 100))
 		{

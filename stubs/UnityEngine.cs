@@ -139,7 +139,6 @@ namespace UnityEngine
 	{
 	}
 
-	// Not animated: the host sets bodyPosition.
 	public class Animator : Component
 	{
 		public Vector3 bodyPosition;

@@ -41,5 +41,6 @@ public class PlayerTests
 		Assert.EndsWith(" 99", lines[press - 1]);
 		Assert.EndsWith(" 100", lines[press + 1]);
 		Assert.Equal("LEVEL Level1", lines[press + 2]);
+		Assert.Contains("LEVEL Long", Run("", "Long", "2"));
 	}
 }
