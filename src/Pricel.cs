@@ -8,8 +8,8 @@ public class Pricel : MonoBehaviour {
 
 		// The crosshair sits a little right of and below the centre. On a 1920-wide screen,
 		// 1920/1.92 gives x = 1000.
-		r = new Rect((Screen.width / (float)1.92) - (crosshairTexture.width / (float)1.8),
-		  (Screen.height / (float)1.9) - (crosshairTexture.height / 2),
+		r = new Rect((Screen.width / 1.92f) - (crosshairTexture.width / 1.8f),
+		  (Screen.height / 1.9f) - (crosshairTexture.height / 2),
 		  crosshairTexture.width,
 		  crosshairTexture.height);
 	}
