@@ -16,12 +16,12 @@ public class OrbitCamera : MonoBehaviour
 	private Vector3 smoothLookAtCenterTarget;
 	private Vector3 smoothLookAtCenterVelocity;
 	public static float buffer = 1;
-	public new void Start()
+	public void Start()
 	{
 		targetDistance = currentDistance;
 	}
 
-	public new void LateUpdate()
+	public void LateUpdate()
 	{
 		// Keeps the angle between -180 and 180 so it never grows without limit.
 		angle = Mathf.DeltaAngle(0, angle);

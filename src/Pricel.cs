@@ -4,7 +4,7 @@ public class Pricel : MonoBehaviour {
 
 	public Texture2D crosshairTexture;
 	private Rect r;
-	public new void Update () {
+	public void Update () {
 
 		// The crosshair sits a little right of and below the centre. On a 1920-wide screen,
 		// 1920/1.92 gives x = 1000.
@@ -14,7 +14,7 @@ public class Pricel : MonoBehaviour {
 		  crosshairTexture.height);
 	}
 
-	public new void OnGUI()
+	public void OnGUI()
 	{
 		GUI.Label (r, crosshairTexture);
 	}

@@ -6,14 +6,14 @@ public class loading_level : MonoBehaviour
 	AsyncOperation AsOp;
 	private float loading_progress = 0;
 	private object Round_load;
-	public new void Start()
+	public void Start()
 	{
 		// Loading starts paused, so Unity holds progress at 0.9 until allowSceneActivation is set
 		// to true.
 		AsOp = Application.LoadLevelAsync(level_name);
 		AsOp.allowSceneActivation = false;
 	}
-	public new void OnGUI()
+	public void OnGUI()
 	{
 		
 		if (loading_progress <= 100)
