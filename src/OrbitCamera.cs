@@ -28,15 +28,15 @@ public class OrbitCamera : MonoBehaviour
 		// Squaring the input while keeping its sign softens small moves. An input of 0.5 counts as
 		// 0.25.
 		height -= Input.GetAxis("Mouse Y") * Input.GetAxis("Mouse Y") * Mathf.Sign(Input.GetAxis("Mouse Y")) * mouseSensitivity * 0.05f;
-		var yUpperBound = -5;
-		var yLowerBound = 12; 
+		var yLowerBound = -5;
+		var yUpperBound = 12; 
 
 
 		// Near either bound the height is eased back toward a point one buffer inside the bound.
 		// The hard clamp below still holds -5..12.
-		if (height < yUpperBound + buffer)
+		if (height < yLowerBound + buffer)
 		{
-			height = Mathf.SmoothDamp(height, yUpperBound + buffer, ref heightVelocity, 0.1f);
+			height = Mathf.SmoothDamp(height, yLowerBound + buffer, ref heightVelocity, 0.1f);
 		}
 
 		targetDistance -= Input.GetAxis("Mouse ScrollWheel") * mouseSensitivity;
@@ -44,12 +44,12 @@ public class OrbitCamera : MonoBehaviour
 
 		currentDistance = Mathf.SmoothDamp(currentDistance, targetDistance, ref velocityDistance, 0.2f);
 
-		if (height > yLowerBound - buffer) 
+		if (height > yUpperBound - buffer) 
 		{
-			height = Mathf.SmoothDamp(height, yLowerBound - buffer, ref heightVelocity, 0.1f);
+			height = Mathf.SmoothDamp(height, yUpperBound - buffer, ref heightVelocity, 0.1f);
 		}
 
-		height = Mathf.Clamp(height, yUpperBound, yLowerBound);
+		height = Mathf.Clamp(height, yLowerBound, yUpperBound);
 
 		// Higher cameras pull closer. At height 10 and distance 5, the result is 3, and it never
 		// drops below 0.1.
