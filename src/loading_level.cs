@@ -5,7 +5,7 @@ public class loading_level : MonoBehaviour
 	public string level_name;
 	AsyncOperation AsOp;
 	private float loading_progress = 0;
-	private object Round_load;
+	private int Round_load;
 	public void Start()
 	{
 		// Loading starts paused, so Unity holds progress at 0.9 until allowSceneActivation is set
@@ -22,7 +22,7 @@ public class loading_level : MonoBehaviour
 			loading_progress += Time.deltaTime * 6;
 			Round_load = Mathf.RoundToInt(Mathf.Clamp(loading_progress, 0, 100));
 		} 
-		if (AsOp.progress == 0.9f && object.Equals(Round_load, 100))
+		if (AsOp.progress == 0.9f && Round_load == 100)
 		{
 			GUI.Label(new Rect(Screen.width / 2 - 100, Screen.height / 2 + 200, 300, 300), "PRESS ANY KEY TO CONTINUE");
 			AsOp.allowSceneActivation = true;
